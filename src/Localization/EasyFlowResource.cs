@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.EasyFlow.Localization;
+
+public class EasyFlowResource
+{
+}
