@@ -15,7 +15,7 @@ t '"billId":null' record-checker/default-list/SalesOrder
 t $id my-checker -H "$A"
 t $id my-checker/$id -H "$A"
 t 404 my-checker/$id -w %{http_code}
-t '"isPassed":true' "my-checker?id=$id" -d '{"isPassed":true}' -H "$A"
+t '"isPassed":true' my-checker/$id -d '{"isPassed":true}' -H "$A"
 t '"remark":"no"' record-checker/$id -X PUT -d '{"remark":"no"}'
 c record-checker/$id -X DELETE
 t 404 record-checker/$id -w %{http_code}

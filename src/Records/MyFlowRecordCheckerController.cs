@@ -40,7 +40,7 @@ public class MyFlowRecordCheckerController : EasyFlowController, IMyFlowRecordCh
     }
 
     [HttpPost]
-    [Route("")]
+    [Route("{id}")]
     public Task<FlowRecordCheckerDto> UpdateAsync(Guid id, UpdateFlowRecordCheckerDto input)
     {
         return _service.UpdateAsync(id, input);
